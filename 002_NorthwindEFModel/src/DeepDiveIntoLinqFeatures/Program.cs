@@ -503,7 +503,7 @@ namespace DeepDiveIntoLinqFeatures
         }
         static void Main(string[] args)
         {
-            QueryBehavior();
+            ((Action)Delegate.CreateDelegate(typeof(Action), typeof(Program), args.Length > 0 ? args[0] : "QueryBehavior"))();
         }
     }
 }
