@@ -303,9 +303,12 @@ namespace DeepDiveIntoLinqFeatures
 
                          };
 
-            // AsEnumerable moves the filter to memory, so it no longer needs translation; this
-            // statement is never enumerated, so no query runs here.
-            result.AsEnumerable().Where(p => p.CategoryId == 1);
+            // AsEnumerable moves the filter to memory, so it no longer needs translation; the query
+            // runs unfiltered and the filter applies as the rows are enumerated.
+            foreach (var r in result.AsEnumerable().Where(p => p.CategoryId == 1))
+            {
+                Console.WriteLine(r.ProdName);
+            }
         }
 
         public static void DefaultConstructor()
