@@ -1,10 +1,18 @@
+[assembly: global::System.Data.Entity.Core.Objects.DataClasses.EdmSchemaAttribute()]
+[assembly: global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipAttribute("NorthwindEFModel", "FK_Territories_Region", "Regions", global::System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.One, typeof(NorthwindEFModel.Regions), "Territories", global::System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.Many, typeof(NorthwindEFModel.Territories))]
+[assembly: global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipAttribute("NorthwindEFModel", "EmployeesTerritories", "Employees", global::System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.Many, typeof(NorthwindEFModel.Employees), "Territories", global::System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.Many, typeof(NorthwindEFModel.Territories))]
+[assembly: global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipAttribute("NorthwindEFModel", "FK_Products_Categories", "Categories", global::System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(NorthwindEFModel.Categories), "Products", global::System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.Many, typeof(NorthwindEFModel.Products))]
+[assembly: global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipAttribute("NorthwindEFModel", "FK_Order_Details_Products", "Products", global::System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.One, typeof(NorthwindEFModel.Products), "OrderDetails", global::System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.Many, typeof(NorthwindEFModel.OrderDetails))]
+[assembly: global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipAttribute("NorthwindEFModel", "FK_Products_Suppliers", "Suppliers", global::System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(NorthwindEFModel.Suppliers), "Products", global::System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.Many, typeof(NorthwindEFModel.Products))]
+[assembly: global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipAttribute("NorthwindEFModel", "FK_Orders_Customers", "Customers", global::System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(NorthwindEFModel.Customers), "Orders", global::System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.Many, typeof(NorthwindEFModel.Orders))]
+
 namespace NorthwindEFModel
 {
     using System;
     using System.ComponentModel;
-    using System.Data.EntityClient;
-    using System.Data.Objects;
-    using System.Data.Objects.DataClasses;
+    using System.Data.Entity.Core.EntityClient;
+    using System.Data.Entity.Core.Objects;
+    using System.Data.Entity.Core.Objects.DataClasses;
     using System.Runtime.Serialization;
     using System.Xml.Serialization;
 
