@@ -55,9 +55,7 @@ namespace SqlServerStandIn
             db.Open();
             foreach (var batch in Regex.Split(File.ReadAllText(path), @"^\s*GO\s*$", RegexOptions.Multiline | RegexOptions.IgnoreCase))
             {
-                string b = Regex.Replace(batch, @"^(?=[ \t]*(CREATE|INSERT|SET|ALTER|DROP|UPDATE|DELETE|USE)\b)", ";",
-                    RegexOptions.Multiline | RegexOptions.IgnoreCase);
-                foreach (var stmt in Split(b))
+                foreach (var stmt in Split(batch))
                 {
                     string sql = Rewrite(stmt);
                     if (sql.Length == 0)
@@ -75,15 +73,6 @@ namespace SqlServerStandIn
                     }
                 }
             }
-            var dates = new List<string>();
-            using (var cmd = new SqliteCommand("SELECT m.name, p.name FROM sqlite_master m, pragma_table_info(m.name) p " +
-                "WHERE m.type = 'table' AND (p.type LIKE '%date%' OR p.type LIKE '%time%')", db))
-            using (var r = cmd.ExecuteReader())
-                while (r.Read())
-                    dates.Add(string.Format("UPDATE [{0}] SET [{1}] = datetime([{1}]) WHERE [{1}] IS NOT NULL", r.GetString(0), r.GetString(1)));
-            foreach (var sql in dates)
-                using (var cmd = new SqliteCommand(sql, db))
-                    cmd.ExecuteNonQuery();
             return db;
         }
 
@@ -147,13 +136,9 @@ namespace SqlServerStandIn
         public static string Rewrite(string sql)
         {
             const RegexOptions I = RegexOptions.IgnoreCase;
-            if (Regex.IsMatch(sql, @"^(SET|USE|PRINT)\b|^(CREATE|ALTER|DROP)\s+DATABASE\b", I))
-                return "";
             sql = Regex.Replace(sql, @"\[dbo\]\.|\bdbo\.", "", I);
             sql = Regex.Replace(sql, @"(?<![\w'])N'", "'");
-            sql = Regex.Replace(sql, @"\b0x([0-9A-F]+)\b", "X'$1'", I);
-            sql = Regex.Replace(sql, @"\((MAX)\)|\b(NON)?CLUSTERED\b", "", I);
-            sql = Regex.Replace(sql, @"\b(FROM|JOIN|APPLY)(\s+\[?\w+\]?)\s*\(\s*\)", "$1$2", I);
+            sql = Regex.Replace(sql, @"\b(FROM|JOIN)(\s+\[?\w+\]?)\s*\(\s*\)", "$1$2", I);
             sql = Regex.Replace(sql, @"^CREATE\s+FUNCTION\s+(\S+?)\s*\(\s*\)\s*RETURNS\s+TABLE\s+AS\s+RETURN\s*(\((?<q>.*)\)|(?<q>.*))$",
                 "CREATE VIEW $1 AS ${q}", I | RegexOptions.Singleline);
             Match m;
