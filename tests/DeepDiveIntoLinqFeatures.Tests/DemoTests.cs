@@ -36,8 +36,10 @@ namespace DeepDiveIntoLinqFeatures.Tests
         [Fact]
         public void AggregatesRunInTheDatabaseOrThroughLazyLoading()
         {
-            Assert.Equal("CustomerID:ALFKI TotalOrders:3 AmountSpent 2109.5000\n" +
-                "CustomerID:ALFKI TotalOrders:3 AmountSpent 2109.5000\n", Run("QueryBehavior"));
+            const string expected = "CustomerID:ALFKI TotalOrders:3 AmountSpent 2109.5000\n" +
+                "CustomerID:ALFKI TotalOrders:3 AmountSpent 2109.5000\n";
+            Assert.Equal(expected, Run("QueryBehavior"));
+            Assert.Equal(expected, Run(""));
         }
 
         [Fact]
