@@ -202,105 +202,27 @@ namespace SqlServerStandIn
             }
         }
 
+        // A parameter value of sp_executesql: the demos send only nvarchar, nchar and int.
         static object Read(byte[] b, ref int p)
         {
             byte t = b[p++];
-            byte[] data = null;
-            int len = t == 0x1F ? 0 : t == 0x30 || t == 0x32 ? 1 : t == 0x34 ? 2 : t == 0x38 || t == 0x3A || t == 0x3B || t == 0x7A ? 4
-                : t == 0x3C || t == 0x3D || t == 0x3E || t == 0x7F ? 8 : -1;
-            byte scale = 0;
-            if (t == 0xA5 || t == 0xA7 || t == 0xAD || t == 0xAF || t == 0xE7 || t == 0xEF)
+            if (t == 0xE7 || t == 0xEF)
             {
-                bool plp = BitConverter.ToUInt16(b, p) == 0xFFFF;
-                p += t == 0xA5 || t == 0xAD ? 2 : 7;
-                if (plp)
-                {
-                    if (BitConverter.ToInt64(b, p) == -1)
-                    {
-                        p += 8;
-                        return DBNull.Value;
-                    }
-                    var ms = new MemoryStream();
-                    for (p += 8; (len = BitConverter.ToInt32(b, p)) != 0; p += 4 + len)
-                        ms.Write(b, p + 4, len);
-                    p += 4;
-                    data = ms.ToArray();
-                }
-                else
-                {
-                    len = BitConverter.ToUInt16(b, p);
-                    p += 2;
-                    if (len == 0xFFFF)
-                        return DBNull.Value;
-                }
-            }
-            else if (t == 0x22 || t == 0x23 || t == 0x63)
-            {
-                p += t == 0x22 ? 4 : 9;
-                len = BitConverter.ToInt32(b, p);
-                p += 4;
-                if (len < 0)
+                int len = BitConverter.ToUInt16(b, p + 7);
+                p += 9;
+                if (len == 0xFFFF)
                     return DBNull.Value;
-            }
-            else if (len < 0)
-            {
-                if (t == 0x6A || t == 0x6C)
-                {
-                    scale = b[p + 2];
-                    p += 3;
-                }
-                else if (t == 0x29 || t == 0x2A || t == 0x2B)
-                    scale = b[p++];
-                else if (t != 0x28)
-                    p++;
-                len = b[p++];
-                if (len == 0)
-                    return DBNull.Value;
-            }
-            int at = p;
-            if (data == null)
-            {
-                data = new byte[len];
-                Buffer.BlockCopy(b, p, data, 0, len);
                 p += len;
+                return Encoding.Unicode.GetString(b, p - len, len);
             }
-            switch (t)
+            if (t == 0x26)
             {
-                case 0xE7: case 0xEF: case 0x63:
-                    return Encoding.Unicode.GetString(data);
-                case 0xA7: case 0xAF: case 0x23:
-                    return Encoding.GetEncoding(28591).GetString(data);
-                case 0xA5: case 0xAD: case 0x22:
-                    return data;
-                case 0x1F:
-                    return DBNull.Value;
-                case 0x30: case 0x34: case 0x38: case 0x7F: case 0x26:
-                    return len == 1 ? b[at] : len == 2 ? BitConverter.ToInt16(b, at) : len == 4 ? BitConverter.ToInt32(b, at) : BitConverter.ToInt64(b, at);
-                case 0x32: case 0x68:
-                    return b[at] != 0 ? 1L : 0L;
-                case 0x3B: case 0x3E: case 0x6D:
-                    return len == 4 ? BitConverter.ToSingle(b, at) : BitConverter.ToDouble(b, at);
-                case 0x3C: case 0x7A: case 0x6E:
-                    return (len == 4 ? BitConverter.ToInt32(b, at) : ((long)BitConverter.ToInt32(b, at) << 32) | BitConverter.ToUInt32(b, at + 4)) / 10000.0;
-                case 0x6A: case 0x6C:
-                    return (double)new decimal(BitConverter.ToInt32(b, at + 1), len > 5 ? BitConverter.ToInt32(b, at + 5) : 0,
-                        len > 9 ? BitConverter.ToInt32(b, at + 9) : 0, b[at] == 0, scale);
-                case 0x3A: case 0x3D: case 0x6F:
-                    return Date(len == 4 ? new DateTime(1900, 1, 1).AddDays(BitConverter.ToUInt16(b, at)).AddMinutes(BitConverter.ToUInt16(b, at + 2))
-                        : new DateTime(1900, 1, 1).AddDays(BitConverter.ToInt32(b, at)).AddMilliseconds(Math.Round(BitConverter.ToUInt32(b, at + 4) / 0.3)));
-                case 0x28: case 0x2A:
-                    long time = 0;
-                    for (int i = len - 4; t == 0x2A && i >= 0; i--)
-                        time = time * 256 + b[at + i];
-                    return Date(new DateTime(0).AddDays(b[at + len - 3] | b[at + len - 2] << 8 | b[at + len - 1] << 16)
-                        .AddTicks(time * (long)Math.Pow(10, 7 - scale)));
+                int len = b[p + 1];
+                p += 2 + len;
+                return len == 0 ? (object)DBNull.Value : len == 1 ? b[p - 1] : len == 2 ? BitConverter.ToInt16(b, p - 2)
+                    : len == 4 ? BitConverter.ToInt32(b, p - 4) : BitConverter.ToInt64(b, p - 8);
             }
             throw new NotSupportedException("SqlServerStandIn: unsupported parameter type 0x" + t.ToString("X2"));
-        }
-
-        static string Date(DateTime d)
-        {
-            return d.ToString(d.Millisecond == 0 ? "yyyy-MM-dd HH:mm:ss" : "yyyy-MM-dd HH:mm:ss.fff", Inv);
         }
 
         void Execute(string text, List<KeyValuePair<string, object>> args, bool rpc)
