@@ -344,8 +344,8 @@ namespace DeepDiveIntoLinqFeatures
             var db = new EcommerceLQDataContext();
 
             var ltspec = new DataLoadOptions();
-            // LoadWith on a self-referencing association loads one level of children here; deeper
-            // levels still load on access.
+            // LoadWith on a self-referencing association makes a cycle in the load graph, which
+            // LINQ to SQL refuses: this line throws, so no categories are loaded.
             ltspec.LoadWith<DeepDiveIntoLinqFeatures.Ecommerce.Category>(c => c.Categories);
             db.LoadOptions = ltspec;
             var categories =db.Categories.Where(c => c.Parent == null);
