@@ -4,7 +4,7 @@
 # stand-in (stubs/SqlServerStandIn) with the Northwind and Ecommerce scripts, and stops it afterwards.
 set -e
 cd "$(dirname "$0")"
-program=002_NorthwindEFModel/src/DeepDiveIntoLinqFeatures
+program=src/DeepDiveIntoLinqFeatures
 exe=$program/bin/Debug/net48/DeepDiveIntoLinqFeatures.exe
 standin=stubs/SqlServerStandIn/bin/Debug/net48/SqlServerStandIn.exe
 [ -f "$exe" ] || dotnet build $program -v q -nologo > /dev/null
